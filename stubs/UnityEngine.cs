@@ -50,7 +50,7 @@ namespace UnityEngine
 
     public class Component : Object
     {
-        public GameObject gameObject;
+        public GameObject gameObject { get; internal set; }
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
     }
