@@ -17,13 +17,15 @@ public static class Host
     {
         ("Iniciar", new[] { typeof(Iniciar) }),
         ("Dashboard", new[] { typeof(RCCUIDashboardDisplay), typeof(RCCDashboardInputs) }),
-        ("L200", new[] { typeof(VehicleTelemetry) }),
-        ("F150", new[] { typeof(VehicleTelemetry) }),
+        ("L200", new[] { typeof(VehicleTelemetry), typeof(Collider) }),
+        ("F150", new[] { typeof(VehicleTelemetry), typeof(Collider) }),
         ("va", new[] { typeof(VehicleAudio) }),
         ("btnPause", new[] { typeof(Pause) }),
         ("painelPause", new[] { typeof(Pause1) }),
         ("btnReset", new[] { typeof(Reset) }),
         ("btnHome", new[] { typeof(Home) }),
+        ("Largada", new[] { typeof(Largada) }),
+        ("Chegada", new[] { typeof(Chegada) }),
     };
 
     static readonly Dictionary<string, (string, Type[])[]> cenas = new Dictionary<string, (string, Type[])[]>
@@ -83,7 +85,7 @@ public static class Host
             }
             catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
             {
-                Console.WriteLine("commands: press NAME, wait SECONDS, drive RPM KMH GEAR");
+                Console.WriteLine("commands: press NAME, wait SECONDS, drive RPM KMH GEAR, cross NAME");
             }
         }
     }
@@ -128,6 +130,18 @@ public static class Host
                 carro.rpm = float.Parse(partes[1]);
                 carro.km = float.Parse(partes[2]);
                 carro.gear = float.Parse(partes[3]);
+                break;
+            case "cross":
+                var linhaDe = GameObject.Find(partes[1]);
+                if (linhaDe == null || Carro() == null)
+                {
+                    return "no " + partes[1] + " or no car on the screen";
+                }
+                foreach (var componente in linhaDe.components)
+                {
+                    componente.GetType().GetMethod("OnTriggerEnter", BindingFlags.Instance | BindingFlags.NonPublic)
+                        ?.Invoke(componente, new object[] { Carro().GetComponent<Collider>() });
+                }
                 break;
             default:
                 throw new FormatException();

@@ -51,6 +51,10 @@ public class Iniciar : MonoBehaviour {
             PlayerPrefs.SetFloat("TempoChegadaScene", tempoAtual);
         }
 
+        if ((PlayerPrefs.GetString("IniciouScene") == "true") && (PlayerPrefs.GetString("Pause") == "true")) {
+            PlayerPrefs.SetFloat("TempoPause", PlayerPrefs.GetFloat("TempoPause") + Time.deltaTime);
+        }
+
         if (PlayerPrefs.GetString("Fim")=="true") {
 
             // This runs every frame while Fim is "true", starting another Wait each time until the

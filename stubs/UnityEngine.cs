@@ -67,6 +67,10 @@ namespace UnityEngine
         public void StartCoroutine(IEnumerator routine) { Engine.Step(routine); }
     }
 
+    public class Collider : Component
+    {
+    }
+
     public class Transform
     {
         public Vector3 localScale;

@@ -124,6 +124,22 @@ public class JobTests
     }
 
     [Fact]
+    public void RaceTimesTheRunAndOpensResultsHalfASecondAfterTheFinish()
+    {
+        RaceStage01();
+        Assert.True(Shown("L200") && !Shown("F150"));
+        Host.Run("cross Largada");
+        Host.Run("wait 10");
+        Host.Run("cross Chegada");
+        Host.Run("wait 0.4");
+        Assert.Equal("Scene_01", Scene);
+
+        Host.Run("wait 0.2");
+        Assert.Equal("ResultsScenes", Scene);
+        Assert.Equal(10f, PlayerPrefs.GetFloat("TempoAtualScene"), 1);
+    }
+
+    [Fact]
     public void DashboardShowsTheShownCarsTelemetryAndTime()
     {
         RaceStage01();

@@ -46,6 +46,24 @@ public class RuleTests
     }
 
     [Fact]
+    public void TimeSpentPausedIsNotCounted()
+    {
+        RaceStage01();
+        Host.Run("cross Largada");
+        Host.Run("wait 5");
+        Host.Run("press btnPause");
+        var shown = TextOf("Tempo");
+        Host.Run("wait 5");
+        Assert.Equal(shown, TextOf("Tempo"));
+
+        Host.Run("press painelPause");
+        Host.Run("wait 5");
+        Host.Run("cross Chegada");
+        Host.Run("wait 1");
+        Assert.Equal(10f, PlayerPrefs.GetFloat("TempoAtualScene"), 0.1f);
+    }
+
+    [Fact]
     public void ALockedStagesButtonDoesNothing()
     {
         Host.Open();
