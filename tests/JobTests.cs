@@ -7,21 +7,21 @@ using Xunit;
 /// <summary>One short test a job of the game, through the host as the player would use it.</summary>
 public class JobTests
 {
-    public static bool Shown(string name) { return GameObject.Find(name) != null; }
+    internal static bool Shown(string name) { return GameObject.Find(name) != null; }
 
-    public static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
+    internal static string TextOf(string name) { return GameObject.Find(name).GetComponent<Text>().text; }
 
-    public static string Scene { get { return SceneManager.GetActiveScene().name; } }
+    internal static string Scene { get { return SceneManager.GetActiveScene().name; } }
 
     /// <summary>Opens a scene as a load from the game does, and runs its first frame.</summary>
-    public static void Go(string scene)
+    internal static void Go(string scene)
     {
         SceneManager.LoadScene(scene);
         Host.Run("wait 0.04");
     }
 
     /// <summary>From Main with the L200 through SelectScene and Loading into the first stage.</summary>
-    public static void RaceStage01()
+    internal static void RaceStage01()
     {
         Host.Open();
         Host.Run("press btnOk");
