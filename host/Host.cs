@@ -101,6 +101,7 @@ public static class Host
     public static string Run(string linha)
     {
         var partes = linha.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        var carro = (GameObject.Find("L200") ?? GameObject.Find("F150"))?.GetComponent<VehicleTelemetry>();
         switch (partes.FirstOrDefault())
         {
             case "press":
@@ -122,7 +123,6 @@ public static class Host
                 }
                 break;
             case "drive":
-                var carro = Carro();
                 if (carro == null)
                 {
                     return "no car on the screen";
@@ -133,14 +133,14 @@ public static class Host
                 break;
             case "cross":
                 var linhaDe = GameObject.Find(partes[1]);
-                if (linhaDe == null || Carro() == null)
+                if (linhaDe == null || carro == null)
                 {
                     return "no " + partes[1] + " or no car on the screen";
                 }
                 foreach (var componente in linhaDe.components)
                 {
                     componente.GetType().GetMethod("OnTriggerEnter", BindingFlags.Instance | BindingFlags.NonPublic)
-                        ?.Invoke(componente, new object[] { Carro().GetComponent<Collider>() });
+                        ?.Invoke(componente, new object[] { carro.GetComponent<Collider>() });
                 }
                 break;
             default:
@@ -159,11 +159,6 @@ public static class Host
             linhas.Add("  " + o.name + (string.IsNullOrEmpty(texto) ? "" : ": " + texto));
         }
         return string.Join(Environment.NewLine, linhas);
-    }
-
-    static VehicleTelemetry Carro()
-    {
-        return (GameObject.Find("L200") ?? GameObject.Find("F150"))?.GetComponent<VehicleTelemetry>();
     }
 
     /// <summary>
