@@ -20,6 +20,14 @@ public class JobTests
         Host.Run("wait 0.04");
     }
 
+    /// <summary>Opens the results of a run of that stage and time, as Iniciar leaves them.</summary>
+    internal static void Results(string stage, float run)
+    {
+        PlayerPrefs.SetString("SceneAtual", stage);
+        PlayerPrefs.SetFloat("TempoAtualScene", run);
+        Go("ResultsScenes");
+    }
+
     /// <summary>From Main with the L200 through SelectScene and Loading into the first stage.</summary>
     internal static void RaceStage01()
     {
@@ -176,9 +184,7 @@ public class JobTests
     public void ResultsShowTheRunAndPayAFirstRun()
     {
         Host.Open();
-        PlayerPrefs.SetString("SceneAtual", "Scene_01");
-        PlayerPrefs.SetFloat("TempoAtualScene", 60f);
-        Go("ResultsScenes");
+        Results("Scene_01", 60f);
 
         Assert.Equal("60", TextOf("txtTempo"));
         Assert.Equal("60", TextOf("txtRecord"));
@@ -192,9 +198,7 @@ public class JobTests
     public void NextOpensTheFollowingStage()
     {
         Host.Open();
-        PlayerPrefs.SetString("SceneAtual", "Scene_01");
-        PlayerPrefs.SetFloat("TempoAtualScene", 60f);
-        Go("ResultsScenes");
+        Results("Scene_01", 60f);
         Host.Run("press btnNext");
         Assert.Equal("Scene_02", Scene);
     }
@@ -208,8 +212,7 @@ public class JobTests
         Assert.Equal("Scene_01", Scene);
         Assert.True(!Shown("painelPause") && Shown("btnPause"));
 
-        PlayerPrefs.SetString("SceneAtual", "Scene_03");
-        Go("ResultsScenes");
+        Results("Scene_03", 0f);
         Host.Run("press btnReset");
         Assert.Equal("Scene_03", Scene);
     }

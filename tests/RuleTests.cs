@@ -15,10 +15,8 @@ public class RuleTests
     {
         Host.Open();
         PlayerPrefs.SetFloat("coins", 1000);
-        PlayerPrefs.SetString("SceneAtual", "Scene_01");
         PlayerPrefs.SetFloat("TempoScene_001", best);
-        PlayerPrefs.SetFloat("TempoAtualScene", run);
-        Go("ResultsScenes");
+        Results("Scene_01", run);
 
         Assert.Equal(coins, TextOf("txtCoins"));
         Assert.Equal((1000 + int.Parse(coins)).ToString(), TextOf("txtTotalCoins"));
@@ -77,9 +75,7 @@ public class RuleTests
     public void APressOnAHiddenObjectDoesNothing()
     {
         Host.Open();
-        PlayerPrefs.SetString("SceneAtual", "Scene_01");
-        PlayerPrefs.SetFloat("TempoAtualScene", 70f);
-        Go("ResultsScenes");
+        Results("Scene_01", 70f);
 
         Assert.Equal("btnNext is not on the screen", Host.Run("press btnNext"));
         Assert.Equal("ResultsScenes", Scene);
