@@ -675,6 +675,12 @@ public class Resultados : MonoBehaviour {
 			// The total is read after this run's coins were added, so it already includes them.
 			txtTotalCoins.GetComponent<Text> ().text = PlayerPrefs.GetFloat ("coins").ToString ();
 
+			if (PlayerPrefs.GetString ("lblStage06").Equals ("true")) {
+				btnNext.SetActive (true);
+			} else {
+				btnNextB.SetActive (true);
+
+			}
 		}
 	}
 

@@ -201,6 +201,11 @@ public class JobTests
         Results("Scene_01", 60f);
         Host.Run("press btnNext");
         Assert.Equal("Scene_02", Scene);
+
+        Results("Scene_05", 60f);
+        Assert.True(Shown("btnNext") && !Shown("btnNextB"));
+        Host.Run("press btnNext");
+        Assert.Equal("ResultsScenes", Scene);
     }
 
     [Fact]
