@@ -26,7 +26,7 @@ public class Iniciar : MonoBehaviour {
     Scene scene = SceneManager.GetActiveScene();
 
     // Next reads SceneAtual to choose the following stage.
-    PlayerPrefs.SetString("SceneAtual", scene.name.ToString());
+    PlayerPrefs.SetString("SceneAtual", scene.name);
     PlayerPrefs.SetString("IniciouScene", "false");
     PlayerPrefs.SetString("Iniciar", "true");
 

@@ -44,7 +44,7 @@ public class Pause : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
             
             		PlayerPrefs.SetString("Pause", "true");
 					painelPause.SetActive(true);
-					txtScene.GetComponent<Text>().text = PlayerPrefs.GetString("SceneAtual").ToString();
+					txtScene.GetComponent<Text>().text = PlayerPrefs.GetString("SceneAtual");
 					btnPause.SetActive(false);
 					esq.SetActive(false);
 				    dir.SetActive(false);

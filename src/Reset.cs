@@ -24,7 +24,7 @@ public class Reset : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
 		if (pressing)
         {
 
-			SceneManager.LoadScene (PlayerPrefs.GetString("SceneAtual").ToString());
+			SceneManager.LoadScene (PlayerPrefs.GetString("SceneAtual"));
 
         }
 	}

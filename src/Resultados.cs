@@ -47,7 +47,7 @@ public class Resultados : MonoBehaviour {
 		if(PlayerPrefs.GetString ("SceneAtual").Equals ("Scene_01"))
 		{
 			txtScene.SetActive (true);
-			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual").ToString();
+			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual");
 
 			txtTempo.SetActive (true);
 			txtTempo.GetComponent<Text> ().text = PlayerPrefs.GetFloat ("TempoAtualScene").ToString();
@@ -186,7 +186,7 @@ public class Resultados : MonoBehaviour {
 		if(PlayerPrefs.GetString ("SceneAtual").Equals ("Scene_02"))
 		{
 			txtScene.SetActive (true);
-			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual").ToString();
+			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual");
 
 			txtTempo.SetActive (true);
 			txtTempo.GetComponent<Text> ().text = PlayerPrefs.GetFloat ("TempoAtualScene").ToString();
@@ -313,7 +313,7 @@ public class Resultados : MonoBehaviour {
 		if(PlayerPrefs.GetString ("SceneAtual").Equals ("Scene_03"))
 		{
 			txtScene.SetActive (true);
-			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual").ToString();
+			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual");
 
 			txtTempo.SetActive (true);
 			txtTempo.GetComponent<Text> ().text = PlayerPrefs.GetFloat ("TempoAtualScene").ToString();
@@ -438,7 +438,7 @@ public class Resultados : MonoBehaviour {
 		if(PlayerPrefs.GetString ("SceneAtual").Equals ("Scene_04"))
 		{
 			txtScene.SetActive (true);
-			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual").ToString();
+			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual");
 
 			txtTempo.SetActive (true);
 			txtTempo.GetComponent<Text> ().text = PlayerPrefs.GetFloat ("TempoAtualScene").ToString();
@@ -563,7 +563,7 @@ public class Resultados : MonoBehaviour {
 		if(PlayerPrefs.GetString ("SceneAtual").Equals ("Scene_05"))
 		{
 			txtScene.SetActive (true);
-			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual").ToString();
+			txtScene.GetComponent<Text> ().text = PlayerPrefs.GetString ("SceneAtual");
 
 			txtTempo.SetActive (true);
 			txtTempo.GetComponent<Text> ().text = PlayerPrefs.GetFloat ("TempoAtualScene").ToString();

@@ -22,7 +22,7 @@ public class btnReset : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
         {
             // Reloads the scene named in SceneAtual, and keeps doing so every frame while the
             // button is held.
-            SceneManager.LoadScene(PlayerPrefs.GetString("SceneAtual").ToString());
+            SceneManager.LoadScene(PlayerPrefs.GetString("SceneAtual"));
         }
     }
 }
