@@ -68,8 +68,7 @@ public class Resultados : MonoBehaviour {
 					txtCoins.GetComponent<Text> ().text = "130";
 					// Coins are kept as a float and updated by read, add, write. For example, 420
 					// stored plus 130 saves 550.
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 					// Only a run under the slowest cutoff (66 s on this stage) unlocks the next
@@ -82,18 +81,15 @@ public class Resultados : MonoBehaviour {
 					// under 62 pays 200.
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 64.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 62.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -105,8 +101,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 66.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 
@@ -115,18 +110,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 64.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 62.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -136,8 +128,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 66.00f) {
 					txtCoins.GetComponent<Text> ().text = "30";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 30;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 30);
 					boxFinish0.SetActive (true);
 				} else {
 				
@@ -148,18 +139,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 64.00f) {
 						txtCoins.GetComponent<Text> ().text = "50";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 50;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 50);
 						boxFinish1.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 62.00f) {
 						txtCoins.GetComponent<Text> ().text = "70";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 70;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 70);
 						boxFinish2.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "100";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 100;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 100);
 						boxFinish3.SetActive (true);
 					}
 				}
@@ -202,8 +190,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 39.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 					// Only runs under 39 s set this flag.
@@ -211,18 +198,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 37.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 35.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -234,8 +218,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 39.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 
@@ -244,18 +227,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 37.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 35.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -265,8 +245,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 39.00f) {
 					txtCoins.GetComponent<Text> ().text = "30";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 30;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 30);
 					boxFinish0.SetActive (true);
 				} else {
 
@@ -277,18 +256,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 37.00f) {
 						txtCoins.GetComponent<Text> ().text = "50";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 50;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 50);
 						boxFinish1.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 35.00f) {
 						txtCoins.GetComponent<Text> ().text = "70";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 70;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 70);
 						boxFinish2.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "100";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 100;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 100);
 						boxFinish3.SetActive (true);
 					}
 				}
@@ -329,8 +305,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 52.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 					// Only runs under 52 s set this flag.
@@ -338,18 +313,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 50.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 48.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -361,8 +333,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 52.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 
@@ -371,18 +342,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 50.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 48.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -392,8 +360,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 52.00f) {
 					txtCoins.GetComponent<Text> ().text = "30";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 30;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 30);
 					boxFinish0.SetActive (true);
 				} else {
 
@@ -404,18 +371,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 50.00f) {
 						txtCoins.GetComponent<Text> ().text = "50";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 50;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 50);
 						boxFinish1.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 48.00f) {
 						txtCoins.GetComponent<Text> ().text = "70";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 70;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 70);
 						boxFinish2.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "100";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 100;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 100);
 						boxFinish3.SetActive (true);
 					}
 				}
@@ -454,8 +418,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 54.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 					// Only runs under 54 s set this flag.
@@ -463,18 +426,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 52.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 50.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -486,8 +446,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 54.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 
@@ -496,18 +455,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 52.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 50.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -517,8 +473,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 54.00f) {
 					txtCoins.GetComponent<Text> ().text = "30";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 30;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 30);
 					boxFinish0.SetActive (true);
 				} else {
 
@@ -529,18 +484,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 52.00f) {
 						txtCoins.GetComponent<Text> ().text = "50";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 50;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 50);
 						boxFinish1.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 50.00f) {
 						txtCoins.GetComponent<Text> ().text = "70";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 70;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 70);
 						boxFinish2.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "100";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 100;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 100);
 						boxFinish3.SetActive (true);
 					}
 				}
@@ -579,8 +531,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 69.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 					// Only runs under 69 s set this flag.
@@ -588,18 +539,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 67.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 65.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -611,8 +559,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 69.00f) {
 					txtCoins.GetComponent<Text> ().text = "130";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 130;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 130);
 					boxFinish7.SetActive (true);
 				} else {
 
@@ -621,18 +568,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 67.00f) {
 						txtCoins.GetComponent<Text> ().text = "150";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 150;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 150);
 						boxFinish4.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 65.00f) {
 						txtCoins.GetComponent<Text> ().text = "170";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 170;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 170);
 						boxFinish5.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "200";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 200;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 200);
 						boxFinish6.SetActive (true);
 					}
 				}
@@ -641,8 +585,7 @@ public class Resultados : MonoBehaviour {
 				// VERIFICA O VALOR
 				if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 69.00f) {
 					txtCoins.GetComponent<Text> ().text = "30";
-					float tempVal = PlayerPrefs.GetFloat ("coins") + 30;
-					PlayerPrefs.SetFloat ("coins", tempVal);
+					PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 30);
 					boxFinish0.SetActive (true);
 				} else {
 
@@ -653,18 +596,15 @@ public class Resultados : MonoBehaviour {
 
 					if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 67.00f) {
 						txtCoins.GetComponent<Text> ().text = "50";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 50;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 50);
 						boxFinish1.SetActive (true);
 					} else if (PlayerPrefs.GetFloat ("TempoAtualScene") >= 65.00f) {
 						txtCoins.GetComponent<Text> ().text = "70";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 70;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 70);
 						boxFinish2.SetActive (true);
 					} else {
 						txtCoins.GetComponent<Text> ().text = "100";
-						float tempVal = PlayerPrefs.GetFloat ("coins") + 100;
-						PlayerPrefs.SetFloat ("coins", tempVal);
+						PlayerPrefs.SetFloat ("coins", PlayerPrefs.GetFloat ("coins") + 100);
 						boxFinish3.SetActive (true);
 					}
 				}
